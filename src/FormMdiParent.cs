@@ -765,7 +765,7 @@ namespace Torvoza.Report.Main
                     nodePlugins.SetValue("ModuleName", GetCaption("外接程序"));
                     foreach (DataRow item in ds.Tables[0].Rows)
                     {
-                        coi = new CreateObjectInfo(null);
+                        coi = new CreateObjectInfo();
                         // IsExe marks a node that starts an external program instead of opening a
                         // form; ExePath holds the program path.
                         coi.IsExe = true;
@@ -804,7 +804,7 @@ namespace Torvoza.Report.Main
                     nodePlugins.SetValue("ModuleName", GetCaption("外接报表"));
                     foreach (DataRow item in ds.Tables[0].Rows)
                     {
-                        coi = new CreateObjectInfo(null);
+                        coi = new CreateObjectInfo();
                         // These nodes also set IsExe, but ExePath holds a report module ID rather
                         // than a file, so OpenForm's File.Exists check fails and the report runner
                         // branch is used.
