@@ -1090,7 +1090,7 @@ namespace Torvoza.Report.Main
 
             // Returns the last folder name in lower case; for "C:\App\Enhancement\x.dll" this
             // gives "enhancement".
-            int pos = folder.LastIndexOf('\\');
+            int pos = folder.LastIndexOfAny(new[] { '\\', '/' });
             return folder.Substring(pos + 1).ToLower();
         }
 
