@@ -1297,6 +1297,8 @@ namespace Torvoza.Report.Main
                     //弹出右键菜单
                     if (tln.GetValue("FullTypeName").ConvertToString().Trim() != "")
                         popupMenuAdd.ShowPopup(Cursor.Position);
+                    else
+                        popupMenu1.ShowPopup(Cursor.Position);
                 }
             }
         }
