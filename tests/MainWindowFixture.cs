@@ -37,7 +37,7 @@ namespace Torvoza.Report.Main.Tests
 
             // The module rows name the test DLL beside the exe; point them here from the host's folder.
             string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServerData.xml");
-            string relative = new Uri(startup + "/").MakeRelativeUri(new Uri(AppDomain.CurrentDomain.BaseDirectory)).ToString();
+            string relative = new Uri(startup + "/").MakeRelativeUri(new Uri(AppDomain.CurrentDomain.BaseDirectory + "/")).ToString();
             File.WriteAllText(data, File.ReadAllText(data).Replace("<FileName>" + TestDll, "<FileName>" + relative + TestDll));
 
             ManualResetEvent shown = new ManualResetEvent(false);
