@@ -63,9 +63,13 @@ namespace DevExpress.XtraTreeList.Nodes
             _List.Clear();
         }
 
+        /// <summary>
+        /// Takes the node out of the tree, from whichever collection holds it.
+        /// </summary>
         public void Remove(TreeListNode node)
         {
-            if (_List.Remove(node)) _TreeList.RefreshView();
+            TreeListNodes owner = node.ParentNode == null ? _TreeList.Nodes : node.ParentNode.Nodes;
+            if (owner._List.Remove(node)) _TreeList.RefreshView();
         }
 
         public IEnumerator<TreeListNode> GetEnumerator()
