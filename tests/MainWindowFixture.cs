@@ -21,7 +21,7 @@ namespace Torvoza.Report.Main.Tests
     /// One main window for all tests, started as Program starts it, on its own UI thread. It is
     /// never closed: FormMdiParent_FormClosed kills the process.
     /// </summary>
-    public class MainWindowFixture
+    public class MainWindowFixture : IDisposable
     {
         public const string TestDll = "Torvoza.Report.Main.Tests.dll";
 
@@ -55,6 +55,12 @@ namespace Torvoza.Report.Main.Tests
         }
 
         public FormMdiParent Form { get; private set; }
+
+        public void Dispose()
+        {
+            File.Delete(Path.Combine(Application.StartupPath, "OtherExeList.xml"));
+            Directory.Delete(Path.Combine(Application.StartupPath, "DrpReport"), true);
+        }
 
         /// <summary>
         /// A shell script in the test folder that writes its arguments to NAME.args.
