@@ -21,10 +21,11 @@ namespace Torvoza.Report.Main.Tests
             _Fixture = fixture;
         }
 
-        private TreeList Tree { get { return _Fixture.Field<TreeList>("treeList1"); } }
+        private TreeList Tree { get { return _Fixture.Tree; } }
 
         private void Open(string moduleName)
         {
+            // Enter on the focused node, the keyboard's way to open it.
             _Fixture.Ui(() =>
             {
                 Tree.FocusedNode = Node(Tree, moduleName);

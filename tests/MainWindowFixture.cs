@@ -94,6 +94,17 @@ namespace Torvoza.Report.Main.Tests
             return result;
         }
 
+        public TreeList Tree { get { return Field<TreeList>("treeList1"); } }
+
+        /// <summary>
+        /// Focuses the module's node in 所有报表 and double-clicks it; on the UI thread.
+        /// </summary>
+        public void Open(string moduleName)
+        {
+            Tree.FocusedNode = Node(Tree, moduleName);
+            Raise(Tree, "OnDoubleClick", EventArgs.Empty);
+        }
+
         public T Field<T>(string name)
         {
             return Get<T>(Form, name);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraTreeList;
 using Xunit;
 using static Torvoza.Report.Main.Tests.MainWindowFixture;
 
@@ -68,12 +67,8 @@ namespace Torvoza.Report.Main.Tests
         {
             _Fixture.Ui(() =>
             {
-                TreeList tree = _Fixture.Field<TreeList>("treeList1");
-                foreach (string moduleName in new[] { "销售日报", "库存查询" })
-                {
-                    tree.FocusedNode = Node(tree, moduleName);
-                    Raise(tree, "OnDoubleClick", EventArgs.Empty);
-                }
+                _Fixture.Open("销售日报");
+                _Fixture.Open("库存查询");
                 Assert.Equal("库存查询", _Fixture.Form.ActiveMdiChild.Text);
 
                 ToolStripMenuItem windows = Menu("窗口(&W)");

@@ -23,7 +23,7 @@ namespace Torvoza.Report.Main.Tests
             _Fixture = fixture;
         }
 
-        private TreeList Tree { get { return _Fixture.Field<TreeList>("treeList1"); } }
+        private TreeList Tree { get { return _Fixture.Tree; } }
 
         private Form[] Children<T>()
         {
@@ -32,8 +32,7 @@ namespace Torvoza.Report.Main.Tests
 
         private void Open(string moduleName)
         {
-            Tree.FocusedNode = Node(Tree, moduleName);
-            Raise(Tree, "OnDoubleClick", EventArgs.Empty);
+            _Fixture.Open(moduleName);
         }
 
         [Fact]
