@@ -119,8 +119,6 @@ namespace DevExpress.XtraEditors
             _Owner = owner;
         }
 
-        public int Count { get { return _Owner.Items.Count; } }
-
         public void Clear()
         {
             _Owner.Items.Clear();
@@ -190,10 +188,6 @@ namespace DevExpress.XtraEditors
             set { FlatStyle = value == BorderStyles.UltraFlat ? FlatStyle.Flat : FlatStyle.Standard; }
         }
 
-        public ImageLocation ImageLocation
-        {
-            get { return ImageLocation.MiddleCenter; }
-            set { ImageAlign = ContentAlignment.MiddleCenter; }
-        }
+        public ImageLocation ImageLocation { get; set; }
     }
 }
