@@ -894,7 +894,7 @@ namespace Torvoza.Report.Main
                 object[] args = null;
                 if (!string.IsNullOrWhiteSpace(parameters))
                 {
-                    args = parameters.Split(',');
+                    args = parameters.Split(',').ToArray<object>();
                 }
 
                 Type type = null;

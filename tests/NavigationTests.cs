@@ -106,6 +106,20 @@ namespace Torvoza.Report.Main.Tests
         }
 
         [Fact]
+        public void OpenModule_GivesAWorkAreaItsConsoleInPlaceOfTheFirstParameter()
+        {
+            _Fixture.Ui(() =>
+            {
+                Open("基础盘点");
+                MainConsole console = (MainConsole)_Fixture.Form.ActiveMdiChild;
+                AreaWorkBase work = console.GetAreaWork;
+                console.Close();
+                Assert.Equal("SampleParameterWork", work.Name);
+                Assert.Equal("乙", work.GetType().GetProperty("Second").GetValue(work));
+            });
+        }
+
+        [Fact]
         public void OpenModule_WhenOpenAlready_ActivatesTheOpenWorkArea()
         {
             _Fixture.Ui(() =>

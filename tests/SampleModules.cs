@@ -39,6 +39,16 @@ namespace Torvoza.Report.Main.Tests
         }
     }
 
+    public class SampleParameterWork : AreaWorkBase
+    {
+        public SampleParameterWork(MainConsole console, string second) : base(console)
+        {
+            Second = second;
+        }
+
+        public string Second { get; private set; }
+    }
+
     public class SamplePlugin : XtraForm, IPlugin
     {
         public SamplePlugin()
