@@ -600,8 +600,8 @@ namespace Torvoza.Report.Main
             drItem["isModule"] = 1;
             ModuleCommonly.Rows.Add(drItem);
 
-            // Sorting the default view does not change the row order of DefaultView.Table, which
-            // is what gets bound below.
+            // The tree shows the bound table through its default view, so the favourites are
+            // listed oldest first.
             ModuleCommonly.DefaultView.Sort = "Insert_Date asc";
             ModuleCommonly.AcceptChanges();
 

@@ -115,7 +115,7 @@ namespace Torvoza.Report.Main.Tests
         }
 
         [Fact]
-        public void Favourites_ShowOnlyTheSignedInUsersRows()
+        public void Favourites_ShowOnlyTheSignedInUsersRows_OldestFirst()
         {
             _Fixture.Ui(() =>
             {
@@ -124,8 +124,7 @@ namespace Torvoza.Report.Main.Tests
                     ShowGroup("常用报表");
                     TreeList often = _Fixture.Field<TreeList>("treeListOften");
                     Assert.Equal("报表", often.Nodes.Single(node => node.Visible).GetDisplayText("ModuleName"));
-                    Assert.Contains("销售日报", VisibleNames(often));
-                    Assert.DoesNotContain("库存查询", VisibleNames(often));
+                    Assert.Equal(new[] { "报表", "销售明细", "销售日报" }, VisibleNames(often));
                 }
                 finally
                 {

@@ -193,7 +193,8 @@ namespace DevExpress.XtraTreeList
     }
 
     /// <summary>
-    /// Rows whose ParentID matches no row's ID are roots; the text shown is the first visible
+    /// The table's DefaultView rows (sort and row filter apply) become the nodes; rows whose
+    /// ParentID matches no row's ID are roots; the text shown is the first visible
     /// column's value. The TreeView is rebuilt from the nodes after each change outside
     /// BeginUpdate/EndUpdate.
     /// </summary>
@@ -256,7 +257,7 @@ namespace DevExpress.XtraTreeList
 
                 Dictionary<string, TreeListNode> byId = new Dictionary<string, TreeListNode>();
                 List<TreeListNode> created = new List<TreeListNode>();
-                foreach (DataRow row in _Table.Rows)
+                foreach (DataRow row in _Table.DefaultView.Cast<DataRowView>().Select(view => view.Row))
                 {
                     if (row.RowState == DataRowState.Deleted) continue;
                     TreeListNode node = new TreeListNode(this, row, _NextId++);
