@@ -102,6 +102,28 @@ namespace Torvoza.Report.Main.Tests
         }
 
         [Fact]
+        public void SearchBox_TypingTheStartOfASuggestion_KeepsTheText_AndEnterFilters()
+        {
+            _Fixture.Ui(() =>
+            {
+                TreeList tree = _Fixture.Field<TreeList>("treeList1");
+                int count = _Fixture.Form.MdiChildren.Length;
+                Type("基础");
+                Assert.True(Box.DroppedDown);
+                Assert.Equal(new[] { "基础报表\\库存报表\\基础盘点" }, Box.Items.Cast<string>());
+                Assert.Equal("基础", Box.Text);
+                Assert.Equal(-1, Box.SelectedIndex);
+
+                PressEnter();
+                Assert.Equal(count, _Fixture.Form.MdiChildren.Length);
+                Assert.Contains("基础盘点", VisibleNames(tree));
+                Assert.DoesNotContain("库存查询", VisibleNames(tree));
+
+                Raise(_Fixture.Field<SimpleButton>("btnClear"), "OnClick", EventArgs.Empty);
+            });
+        }
+
+        [Fact]
         public void SearchBox_MatchesWildcardsAndQuotesLiterally()
         {
             _Fixture.Ui(() =>

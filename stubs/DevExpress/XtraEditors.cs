@@ -152,9 +152,29 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public class ComboBoxEdit : ComboBox
     {
+        // Mono's ComboBox, when its list opens or closes with no item selected, picks the first
+        // item that starts with the text and puts it in the box; DevExpress's leaves the text as
+        // typed. So Text reads empty while the list opens or closes and while the ComboBox's own
+        // key handling runs (Enter and Escape close the list there).
+        private bool _HideTextFromList;
+
         public ComboBoxEdit()
         {
             Properties = new RepositoryItemComboBox(this);
+            // Runs after the ComboBox's own key handling and before the program's handlers.
+            KeyDown += (sender, e) => _HideTextFromList = false;
+        }
+
+        public override string Text
+        {
+            get { return _HideTextFromList ? "" : base.Text; }
+            set { base.Text = value; }
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            _HideTextFromList = true;
+            base.OnKeyDown(e);
         }
 
         public RepositoryItemComboBox Properties { get; private set; }
@@ -171,12 +191,19 @@ namespace DevExpress.XtraEditors
 
         public void ShowPopup()
         {
-            if (Items.Count > 0) DroppedDown = true;
+            if (Items.Count > 0) SetDroppedDown(true);
         }
 
         public void ClosePopup()
         {
-            DroppedDown = false;
+            SetDroppedDown(false);
+        }
+
+        private void SetDroppedDown(bool value)
+        {
+            _HideTextFromList = true;
+            try { DroppedDown = value; }
+            finally { _HideTextFromList = false; }
         }
     }
 
