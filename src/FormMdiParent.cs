@@ -965,6 +965,12 @@ namespace Torvoza.Report.Main
                         return;
                     }
                 }
+                if (type == null) type = Type.GetType(fullTypeName);
+                if (type == null)
+                {
+                    Torvoza.Eip.BusinessCommon.ShowMessage(string.Format("找不到类型{0}", fullTypeName), "");
+                    return;
+                }
 
 
                 //判断是否已经打开

@@ -102,6 +102,11 @@ namespace Torvoza.Report.Main.Tests
 
                 string title = Answer("SampleDialog", DialogResult.OK, () => Open("修改密码"));
                 Assert.Equal("修改密码", title);
+
+                // No FileName: the type is looked up by its name alone.
+                Open("库存汇总");
+                Assert.Equal("SampleDialog", _Fixture.Form.ActiveMdiChild.Name);
+                Assert.Equal("库存汇总", _Fixture.Form.ActiveMdiChild.Text);
             });
         }
 
