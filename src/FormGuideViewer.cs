@@ -40,6 +40,7 @@ namespace Torvoza.Report.Main
         public void ClearItems()
         {
             listView1.Items.Clear();
+            _LastNode = null;
         }
 
         /// <summary>
