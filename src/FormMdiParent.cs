@@ -1284,8 +1284,9 @@ namespace Torvoza.Report.Main
             string moduleID = treeListOften.FocusedNode.GetValue("ModuleID").ConvertToString();
             string autoID = treeListOften.FocusedNode.GetValue("ID").ConvertToString();
             ModuleManagement.DeleteStandardModule(moduleID, autoID, GlobalObject.UserID);
-            // The node is removed from the tree directly; the bound table is not reloaded.
-            treeListOften.Nodes.Remove(treeListOften.FocusedNode);
+            // The node is removed from the collection that holds it; the bound table is not reloaded.
+            TreeListNode node = treeListOften.FocusedNode;
+            (node.ParentNode == null ? treeListOften.Nodes : node.ParentNode.Nodes).Remove(node);
         }
 
         private void treeList1_MouseDown(object sender, MouseEventArgs e)

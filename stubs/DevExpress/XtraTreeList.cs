@@ -64,12 +64,11 @@ namespace DevExpress.XtraTreeList.Nodes
         }
 
         /// <summary>
-        /// Takes the node out of the tree, from whichever collection holds it.
+        /// Takes the node out of this collection; a node that another collection holds stays.
         /// </summary>
         public void Remove(TreeListNode node)
         {
-            TreeListNodes owner = node.ParentNode == null ? _TreeList.Nodes : node.ParentNode.Nodes;
-            if (owner._List.Remove(node)) _TreeList.RefreshView();
+            if (_List.Remove(node)) _TreeList.RefreshView();
         }
 
         public IEnumerator<TreeListNode> GetEnumerator()
