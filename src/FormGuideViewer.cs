@@ -18,7 +18,7 @@ namespace Torvoza.Report.Main
         /// </summary>
         private TreeListNode _LastNode = null;
 
-        int _LsitViewImageIndex = 1;
+        int _ListViewImageIndex = 1;
 
         /// <summary>
         /// 导航器菜单界面
@@ -81,10 +81,10 @@ namespace Torvoza.Report.Main
                     imageindex = listView1.LargeImageList.Images.IndexOfKey(imageKey);
                     // Entries whose ImageKey has no matching key in the image list get the default
                     // icon. That is index 1, or 2 once Load has run in MiteNixMode.
-                    if (imageindex == -1) imageindex = _LsitViewImageIndex;
+                    if (imageindex == -1) imageindex = _ListViewImageIndex;
                 }
                 else
-                    imageindex = _LsitViewImageIndex;
+                    imageindex = _ListViewImageIndex;
 
                 item = this.listView1.Items.Add(node.GetValue("ModuleName").ToString(), imageindex);
                 // The node Id goes back to the main window with the item, so it can find the tree
@@ -105,7 +105,7 @@ namespace Torvoza.Report.Main
             if (!GlobalRegent.MiteNixMode) return;
             this.ControlBox = false;
             listView1.View = View.LargeIcon;
-            _LsitViewImageIndex = 2;
+            _ListViewImageIndex = 2;
         }
 
         /// <summary>
