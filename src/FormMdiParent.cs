@@ -823,13 +823,13 @@ namespace Torvoza.Report.Main
         /// 处理替换系统菜单
         /// </summary>
         /// <param name="pluginType"></param>
-        /// <param name="systemMoldue"></param>
-        private bool PluginReplaceModule(TreeList treeListObj, Type pluginType, string systemMoldue, DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
+        /// <param name="systemModule"></param>
+        private bool PluginReplaceModule(TreeList treeListObj, Type pluginType, string systemModule, DevExpress.XtraTreeList.Nodes.TreeListNodes nodes)
         {
             // GetValue returns null for nodes with no FullTypeName, and ToString would then throw,
             // so every node in the tree must have that column set.
             var srcNodes = treeListObj.GetNodeList()
-                                      .Where(w => w.GetValue("FullTypeName").ToString() == systemMoldue)
+                                      .Where(w => w.GetValue("FullTypeName").ToString() == systemModule)
                                       .ToList();
 
             CreateObjectInfo coi = new CreateObjectInfo();
