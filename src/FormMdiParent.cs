@@ -759,8 +759,8 @@ namespace Torvoza.Report.Main
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     nodePlugins = treeList1.AppendNode(new object[] { GetCaption("外接程序") }, null);
-                    nodePlugins.ImageIndex = 8;
-                    nodePlugins.SelectImageIndex = 7;
+                    nodePlugins.ImageIndex = (int)ImageEnum.ParentNormal;
+                    nodePlugins.SelectImageIndex = (int)ImageEnum.ParentSelect;
                     nodePlugins.SetValue("ModuleID", "_OtherExe");
                     nodePlugins.SetValue("ModuleName", GetCaption("外接程序"));
                     foreach (DataRow item in ds.Tables[0].Rows)
