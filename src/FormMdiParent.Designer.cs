@@ -36,7 +36,7 @@ namespace Torvoza.Report.Main
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
             this.dockManager1 = new DevExpress.XtraBars.Docking.DockManager(this.components);
-            this.dockPanelGuid = new DevExpress.XtraBars.Docking.DockPanel();
+            this.dockPanelGuide = new DevExpress.XtraBars.Docking.DockPanel();
             this.dockPanel1_Container = new DevExpress.XtraBars.Docking.ControlContainer();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -66,7 +66,7 @@ namespace Torvoza.Report.Main
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabbedMdiManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).BeginInit();
-            this.dockPanelGuid.SuspendLayout();
+            this.dockPanelGuide.SuspendLayout();
             this.dockPanel1_Container.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
             this.panel1.SuspendLayout();
@@ -241,24 +241,24 @@ namespace Torvoza.Report.Main
             this.dockManager1.Form = this;
             this.dockManager1.MenuManager = this.barManager1;
             this.dockManager1.RootPanels.AddRange(new DevExpress.XtraBars.Docking.DockPanel[] {
-            this.dockPanelGuid});
+            this.dockPanelGuide});
             this.dockManager1.TopZIndexControls.AddRange(new string[] {
             "DevExpress.XtraBars.BarDockControl",
             "System.Windows.Forms.StatusBar",
             "DevExpress.XtraBars.Ribbon.RibbonStatusBar",
             "DevExpress.XtraBars.Ribbon.RibbonControl"});
             // 
-            // dockPanelGuid
+            // dockPanelGuide
             // 
-            this.dockPanelGuid.Controls.Add(this.dockPanel1_Container);
-            this.dockPanelGuid.Dock = DevExpress.XtraBars.Docking.DockingStyle.Left;
-            this.dockPanelGuid.ID = new System.Guid("468863d5-e45b-4ef6-8fda-44d491f5e372");
-            this.dockPanelGuid.Location = new System.Drawing.Point(0, 55);
-            this.dockPanelGuid.Name = "dockPanelGuid";
-            this.dockPanelGuid.Options.ShowCloseButton = false;
-            this.dockPanelGuid.OriginalSize = new System.Drawing.Size(250, 441);
-            this.dockPanelGuid.Size = new System.Drawing.Size(250, 444);
-            this.dockPanelGuid.Text = "导航";
+            this.dockPanelGuide.Controls.Add(this.dockPanel1_Container);
+            this.dockPanelGuide.Dock = DevExpress.XtraBars.Docking.DockingStyle.Left;
+            this.dockPanelGuide.ID = new System.Guid("468863d5-e45b-4ef6-8fda-44d491f5e372");
+            this.dockPanelGuide.Location = new System.Drawing.Point(0, 55);
+            this.dockPanelGuide.Name = "dockPanelGuide";
+            this.dockPanelGuide.Options.ShowCloseButton = false;
+            this.dockPanelGuide.OriginalSize = new System.Drawing.Size(250, 441);
+            this.dockPanelGuide.Size = new System.Drawing.Size(250, 444);
+            this.dockPanelGuide.Text = "导航";
             // 
             // dockPanel1_Container
             // 
@@ -548,7 +548,7 @@ namespace Torvoza.Report.Main
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(897, 499);
-            this.Controls.Add(this.dockPanelGuid);
+            this.Controls.Add(this.dockPanelGuide);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
@@ -564,7 +564,7 @@ namespace Torvoza.Report.Main
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabbedMdiManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).EndInit();
-            this.dockPanelGuid.ResumeLayout(false);
+            this.dockPanelGuide.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
@@ -595,7 +595,7 @@ namespace Torvoza.Report.Main
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
         private DevExpress.XtraBars.Docking.DockManager dockManager1;
-        private DevExpress.XtraBars.Docking.DockPanel dockPanelGuid;
+        private DevExpress.XtraBars.Docking.DockPanel dockPanelGuide;
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
         private DevExpress.XtraTreeList.TreeList treeList1;
         private DevExpress.XtraTreeList.TreeList treeListOften;

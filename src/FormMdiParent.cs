@@ -65,7 +65,7 @@ namespace Torvoza.Report.Main
         private MyEventObject _EventObj = new MyEventObject();
         
         //商品导航器窗体
-        private FormGuideViewer _FormGuid = null;
+        private FormGuideViewer _FormGuide = null;
 
         Hashtable _OpenedFormList = new Hashtable();
 
@@ -236,13 +236,13 @@ namespace Torvoza.Report.Main
         #region 切换显示导航栏
         private void bbiBrowse_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (dockPanelGuid.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible)
+            if (dockPanelGuide.Visibility == DevExpress.XtraBars.Docking.DockVisibility.Visible)
             {
-                dockPanelGuid.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
+                dockPanelGuide.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
             }
             else
             {
-                dockPanelGuid.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
+                dockPanelGuide.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
             }
         }
         #endregion
@@ -314,11 +314,11 @@ namespace Torvoza.Report.Main
         {
             // Only one guide viewer exists at a time; a new one is created only after the previous
             // one is disposed.
-            if ((_FormGuid != null) && (!_FormGuid.IsDisposed)) return;
+            if ((_FormGuide != null) && (!_FormGuide.IsDisposed)) return;
 
-            _FormGuid = new FormGuideViewer(_EventObj);
-            _FormGuid.MdiParent = this;
-            _FormGuid.Show();
+            _FormGuide = new FormGuideViewer(_EventObj);
+            _FormGuide.MdiParent = this;
+            _FormGuide.Show();
             _EventObj.OnFocusedNodeChanged(treeListOften.FocusedNode);
         }
         #endregion
@@ -326,11 +326,11 @@ namespace Torvoza.Report.Main
         #region treeList1 Click
         private void treeList1_Click(object sender, EventArgs e)
         {
-            if ((_FormGuid != null) && (!_FormGuid.IsDisposed)) return;
+            if ((_FormGuide != null) && (!_FormGuide.IsDisposed)) return;
 
-            _FormGuid = new FormGuideViewer(_EventObj);
-            _FormGuid.MdiParent = this;
-            _FormGuid.Show();
+            _FormGuide = new FormGuideViewer(_EventObj);
+            _FormGuide.MdiParent = this;
+            _FormGuide.Show();
             _EventObj.OnFocusedNodeChanged(treeList1.FocusedNode);
         }
         #endregion
@@ -343,7 +343,7 @@ namespace Torvoza.Report.Main
             treeListOften_Click(null, null);
 
             _EventObj.OnFocusedNodeChanged(treeListOften.FocusedNode);
-            if (_FormGuid != null) _FormGuid.Activate();
+            if (_FormGuide != null) _FormGuide.Activate();
         }
         #endregion
 
@@ -353,7 +353,7 @@ namespace Torvoza.Report.Main
             treeList1_Click(null, null);
 
             _EventObj.OnFocusedNodeChanged(treeList1.FocusedNode);
-            if (_FormGuid != null) _FormGuid.Activate();
+            if (_FormGuide != null) _FormGuide.Activate();
         }
         #endregion
 
@@ -1221,7 +1221,7 @@ namespace Torvoza.Report.Main
             comboBoxEdit1.ClosePopup();
             string newModuleName = comboBoxEdit1.Text;
             //清空导航器
-            if (_FormGuid != null) _FormGuid.ClearItems();
+            if (_FormGuide != null) _FormGuide.ClearItems();
 
             // A text that is not a key in modules is treated as a free search and rebuilds the
             // tree filtered by name; an exact suggestion key instead rebuilds the tree around that

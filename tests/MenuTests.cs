@@ -83,7 +83,7 @@ namespace Torvoza.Report.Main.Tests
         {
             _Fixture.Ui(() =>
             {
-                DockPanel panel = _Fixture.Field<DockPanel>("dockPanelGuid");
+                DockPanel panel = _Fixture.Field<DockPanel>("dockPanelGuide");
                 _Fixture.Call("bbiBrowse_ItemClick", null, null);
                 Assert.Equal(DockVisibility.Hidden, panel.Visibility);
                 Assert.False(panel.Visible);

@@ -41,13 +41,13 @@ namespace Torvoza.Report.Main.Tests
             _Fixture.Ui(() =>
             {
                 Tree.FocusedNode = Node(Tree, "销售报表");
-                FormGuideViewer viewer = _Fixture.Field<FormGuideViewer>("_FormGuid");
+                FormGuideViewer viewer = _Fixture.Field<FormGuideViewer>("_FormGuide");
                 ListView list = Get<ListView>(viewer, "listView1");
                 Assert.Same(_Fixture.Form, viewer.MdiParent);
                 Assert.Equal(new[] { "销售日报", "销售明细", "销售插件" }, list.Items.Cast<ListViewItem>().Select(item => item.Text));
 
                 Tree.FocusedNode = Node(Tree, "修改密码");
-                Assert.Same(viewer, _Fixture.Field<FormGuideViewer>("_FormGuid"));
+                Assert.Same(viewer, _Fixture.Field<FormGuideViewer>("_FormGuide"));
                 Assert.Equal(new[] { "修改密码", "旧版报表", "打印设置" }, list.Items.Cast<ListViewItem>().Select(item => item.Text));
 
                 Tree.FocusedNode = Node(Tree, "库存报表");
@@ -63,13 +63,13 @@ namespace Torvoza.Report.Main.Tests
         {
             _Fixture.Ui(() =>
             {
-                FormGuideViewer viewer = _Fixture.Field<FormGuideViewer>("_FormGuid");
+                FormGuideViewer viewer = _Fixture.Field<FormGuideViewer>("_FormGuide");
                 if (viewer != null) viewer.Dispose();
                 GlobalRegent.MiteNixMode = true;
                 try
                 {
                     Raise(Tree, "OnClick", EventArgs.Empty);
-                    viewer = _Fixture.Field<FormGuideViewer>("_FormGuid");
+                    viewer = _Fixture.Field<FormGuideViewer>("_FormGuide");
                     Assert.False(viewer.ControlBox);
                     Assert.Equal(View.LargeIcon, Get<ListView>(viewer, "listView1").View);
                 }
